@@ -1,6 +1,5 @@
 using System.Windows.Forms;
 using Outlook = Microsoft.Office.Interop.Outlook;
-using Excel = Microsoft.Office.Interop.Excel;
 using Office = Microsoft.Office.Core;
 using Microsoft.Office.Tools.Ribbon;
 using Code;

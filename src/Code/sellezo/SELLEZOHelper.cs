@@ -9,7 +9,7 @@ namespace Code.sellezo
 {
     public class SELLEZOHelper
     {
-        private const string SMCURL = "http://api.lorrodor.com/xmlapi.aspx";
+        private static readonly string SMCURL = OutlookSMS.Properties.Settings.Default.SMCURL;
         private string _username;
         private string _password;
 
