@@ -61,10 +61,22 @@ namespace SmsServer
 
         public Server(string prefix, string seedFile)
         {
-            JObject seed = JObject.Parse(File.ReadAllText(seedFile));
-            users = seed["users"].ToObject<List<Account>>();
-            smcusers = seed["smcusers"].ToObject<List<SmcUser>>();
+            Load(seedFile);
             listener.Prefixes.Add(prefix);
+        }
+
+        /// <summary>Starts the state afresh from the seed file.</summary>
+        public void Load(string seedFile)
+        {
+            lock (this)
+            {
+                JObject seed = JObject.Parse(File.ReadAllText(seedFile));
+                users = seed["users"].ToObject<List<Account>>();
+                smcusers = seed["smcusers"].ToObject<List<SmcUser>>();
+                packets.Clear();
+                requests.Clear();
+                tokens.Clear();
+            }
         }
 
         public static void Main(string[] args)
@@ -91,11 +103,6 @@ namespace SmsServer
             });
             thread.IsBackground = true;
             thread.Start();
-        }
-
-        public void Stop()
-        {
-            listener.Close();
         }
 
         private void Handle(HttpListenerContext context)

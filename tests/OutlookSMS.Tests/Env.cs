@@ -18,11 +18,12 @@ namespace OutlookSMS.Tests
     /// </summary>
     public class Env : IDisposable
     {
-        public readonly SmsServer.Server Server;
+        public static readonly string Dir = FileHelper.GetApplicationPath();
+        /// <summary>One stand-in server for all tests; each Env starts its state afresh.</summary>
+        public static readonly SmsServer.Server Server = new SmsServer.Server("http://127.0.0.1:8766/", Path.Combine(Dir, "seed.json"));
         public readonly string StoreFile = Path.GetTempFileName();
         public readonly Microsoft.Office.Interop.Outlook.Application Outlook;
         public readonly OfficeRibbon Ribbon;
-        public static readonly string Dir = FileHelper.GetApplicationPath();
 
         /// <summary>
         /// Mono's settings provider reads only the entry program's config, and the test host has none:
@@ -33,6 +34,7 @@ namespace OutlookSMS.Tests
             ApplicationSettingsBase settings = (ApplicationSettingsBase)typeof(FileHelper).Assembly.GetType("OutlookSMS.Properties.Settings").GetProperty("Default").GetValue(null);
             ClientSettingsSection section = (ClientSettingsSection)ConfigurationManager.GetSection("applicationSettings/OutlookSMS.Properties.Settings");
             foreach (SettingElement setting in section.Settings) settings[setting.Name] = setting.Value.ValueXml.InnerText;
+            Server.Start();
         }
 
         public Env()
@@ -40,8 +42,7 @@ namespace OutlookSMS.Tests
             if (Directory.Exists(Path.Combine(Dir, "data"))) Directory.Delete(Path.Combine(Dir, "data"), true);
             Globals.SMSUser = null; Globals.Token = null; Globals.RememberMe = false;
             Globals.SELLEZOUser = null; Globals.RememberSELLEZO = false;
-            Server = new SmsServer.Server("http://127.0.0.1:8766/", Path.Combine(Dir, "seed.json"));
-            Server.Start();
+            Server.Load(Path.Combine(Dir, "seed.json"));
             File.Copy(Path.Combine(Dir, "store.xml"), StoreFile, true);
             Outlook = new Microsoft.Office.Interop.Outlook.Application(StoreFile);
             Ribbon = new ThisAddIn(Outlook).CreateRibbonObjects()[0];
@@ -60,11 +61,17 @@ namespace OutlookSMS.Tests
                 .SelectMany(m => m.Items).OfType<RibbonButton>().Single(b => b.Name == name);
         }
 
+        /// <summary>The items of the store file's folder of that name, as the stand-in wrote them.</summary>
+        public List<System.Xml.Linq.XElement> StoreItems(string folder)
+        {
+            return System.Xml.Linq.XDocument.Load(StoreFile).Descendants("Folder").Where(f => (string)f.Attribute("Name") == folder)
+                .SelectMany(f => f.Elements().Where(e => e.Name != "Folder")).ToList();
+        }
+
         public SmsServer.Account Account { get { return Server.users[0]; } }
 
         public void Dispose()
         {
-            Server.Stop();
             File.Delete(StoreFile);
         }
     }
@@ -107,11 +114,17 @@ namespace OutlookSMS.Tests
                     Action<Form> handler = handlers[i].Value;
                     handlers.RemoveAt(i);
                     handled.Add(form);
-                    handler(form);
+                    // Mono fires no tick while one runs: the handler runs outside it, so that the
+                    // windows it opens are answered too.
+                    form.BeginInvoke((MethodInvoker)delegate
+                    {
+                        try { handler(form); }
+                        catch (Exception e) { Messages.Add(e.ToString()); form.Close(); }
+                    });
                 }
                 if (DateTime.Now > deadline)
                 {
-                    foreach (Form form in Application.OpenForms.Cast<Form>().ToList()) form.Close();
+                    foreach (Form form in Application.OpenForms.Cast<Form>().ToList()) { Messages.Add("left open: " + form.Name); form.Close(); }
                 }
             };
             timer.Start();

@@ -127,6 +127,7 @@ namespace Code.sellezo
                 StreamReader sr = new StreamReader(WebResponse.GetResponseStream(), Encoding.UTF8);
 
                 ReturnString = sr.ReadToEnd();
+                WebResponse.Close();
 
             }
             catch { ReturnString = ""; }
