@@ -49,7 +49,7 @@ namespace Code
             string file = FileHelper.saveSMSInfo(packet, Guid.NewGuid().ToString());
             try
             {
-                string answer = HTTPPoster.sendSMSXML(Settings.Default.SMSGatewayURL, packet);
+                string answer = HTTPPoster.sendXMLUTF8(Settings.Default.SMSGatewayURL, packet);
                 if (!answer.StartsWith("ID:")) return false;
                 FileHelper.moveSended(file, answer.Substring(3).Trim());
                 return true;

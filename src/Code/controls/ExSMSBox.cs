@@ -20,7 +20,7 @@ namespace Code.controls
             Controls.Add(_text);
         }
 
-        public string Value { get { return _text.Text; } set { _text.Text = value; } }
+        public string Value { get { return _text.Text; } set { _text.Text = value; _text.SelectionStart = _text.TextLength; } }
 
         public void AddTextSelection(string text)
         {

@@ -102,7 +102,7 @@ namespace Code.sms
             foreach (SMSInfo x in list)
             {
                 sb.Append(x);
-                if (count % smsPerPacket == 0 && count != 0)
+                if ((count + 1) % smsPerPacket == 0)
                 {
                     string xml = string.Format(mainXMLString, action, sb.ToString(), originator, senddate.ToString("ddMMyyyyHHmm"));
                     rlist.Add(xml);

@@ -34,8 +34,8 @@ namespace Outlook2010.code.controls
             get {
                 SendType type = new SendType();
                 type.Type = Convert.ToInt32(_sendType.SelectedIndex);
-                type.PacketPerMin = (ListItem)_smsPerPacket.SelectedItem;
-                type.SMSPerPacket = (ListItem)_packetPerMin.SelectedItem;
+                type.PacketPerMin = (ListItem)_packetPerMin.SelectedItem;
+                type.SMSPerPacket = (ListItem)_smsPerPacket.SelectedItem;
                 type.SelectedPacketPermin = ((ListItem)_packetPerMin.SelectedItem).Value;
                 type.SelectedSMSPacketPer = ((ListItem)_smsPerPacket.SelectedItem).Value;
                 return type;
