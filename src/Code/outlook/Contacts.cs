@@ -678,7 +678,7 @@ namespace Code.outlook
             Application.DoEvents();
             // The folder's existing contact items are loaded once, before the loop, and the same
             // list is passed to every AddContact call.
-            List<ContactItem> contactItemFolder = folderController.folderItemContact(contactFolder.StoreID);
+            List<ContactItem> contactItemFolder = folderController.folderItemContact(contactFolder.EntryID);
             for (int i = 0; i < myContacts.Count; i++)
             {
                 _ts.Text = String.Format("Obveto Web Kayıtları outlook kayıtlarınıza aktarılıyor. {0} / {1}", (i + 1), myContacts.Count);
