@@ -57,7 +57,7 @@ namespace SmsServer
         public List<string> requests = new List<string>();
         private readonly Dictionary<string, Account> tokens = new Dictionary<string, Account>();
         private readonly HttpListener listener = new HttpListener();
-        private int nextId = 1000;
+        private int nextId;
 
         public Server(string prefix, string seedFile)
         {
@@ -76,6 +76,8 @@ namespace SmsServer
                 packets.Clear();
                 requests.Clear();
                 tokens.Clear();
+                // Ids go on from one run of the server to the next, as packet files outlive it.
+                nextId = (int)(DateTime.UtcNow - new DateTime(2026, 1, 1)).TotalSeconds;
             }
         }
 

@@ -47,7 +47,7 @@ namespace OutlookSMS.Tests
                     f.Close();
                 }).Run(() => env.Button("_smsreports").PerformClick());
 
-                Assert.Equal(new[] { "999", "1001", "1000" }, packets);
+                Assert.Equal(new[] { "999" }.Concat(Env.Server.packets.Select(p => p.id.ToString()).Reverse()), packets);
                 Assert.Equal(new[] { "2", "1", "1", "0", "Ayşe:İletildi", ":İletilemedi" }, first);
                 Assert.Equal(new[] { "1", "0", "0", "1", ":Rapor Beklemede" }, second);
                 Assert.Contains("Paket bulunamadı", ui.Messages);
