@@ -11,6 +11,14 @@ namespace Code
     public class SMSHelper
     {
         /// <summary>
+        /// The user as the gateway's login asks for it and as FileHelper.getUserInfo reads it back.
+        /// </summary>
+        public static string userXml(string username, string vendorcode, string password)
+        {
+            return "<MainReportRoot><UserName>" + SecurityElement.Escape(username + "-" + vendorcode) + "</UserName><PassWord>" + SecurityElement.Escape(password) + "</PassWord></MainReportRoot>";
+        }
+
+        /// <summary>
         /// Asks the gateway for the user's credit and originators. The user comes back with its
         /// credentials set; isLogin is false when the gateway refuses it or cannot be reached.
         /// </summary>
@@ -22,9 +30,8 @@ namespace Code
             user.password = password;
             try
             {
-                string request = "<MainReportRoot><UserName>" + SecurityElement.Escape(username + "-" + vendorcode) + "</UserName><PassWord>" + SecurityElement.Escape(password) + "</PassWord></MainReportRoot>";
                 XmlDocument answer = new XmlDocument();
-                answer.LoadXml(HTTPPoster.sendXMLUTF8(Settings.Default.SMSGatewayURL, request));
+                answer.LoadXml(HTTPPoster.sendXMLUTF8(Settings.Default.SMSGatewayURL, userXml(username, vendorcode, password)));
                 if (answer.SelectSingleNode("//Code").InnerText != "0") return user;
                 user.credit = Convert.ToInt32(answer.SelectSingleNode("//Credit").InnerText);
                 foreach (XmlNode originator in answer.SelectNodes("//Originator"))

@@ -5,7 +5,6 @@ namespace wins
     using System;
     using System.ComponentModel;
     using System.Drawing;
-    using System.Security;
     using System.Windows.Forms;
 
     /// <summary>
@@ -61,7 +60,7 @@ namespace wins
             Globals.RememberMe = this._rememberMe.Checked;
             if (this._rememberMe.Checked)
             {
-                FileHelper.saveUserInfo("<MainReportRoot><UserName>" + SecurityElement.Escape(user.username + "-" + user.vendorcode) + "</UserName><PassWord>" + SecurityElement.Escape(user.password) + "</PassWord></MainReportRoot>");
+                FileHelper.saveUserInfo(SMSHelper.userXml(user.username, user.vendorcode, user.password));
             }
             MessageBox.Show(this.languageCnt.getValue("Giriş başarılı. Kullanıcı bilgileriniz kaydedildi."));
             base.Close();
