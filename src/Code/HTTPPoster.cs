@@ -81,14 +81,14 @@ namespace Code
                 responseReader = new StreamReader(request.GetResponse().GetResponseStream(), Encoding.UTF8);
                 responseData = responseReader.ReadToEnd();
             }
-            catch
+            catch (WebException e)
             {
+                if (e.Response != null) e.Response.Close();
                 throw;
             }
             finally
             {
-                request.GetResponse().GetResponseStream().Close();
-                responseReader.Close();
+                if (responseReader != null) responseReader.Close();
                 responseReader = null;
             }
 

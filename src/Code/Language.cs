@@ -229,8 +229,8 @@ namespace Code
             {
                 node = doc.CreateElement(ConvertASCII(c.Name));
                 doc.SelectSingleNode(currentPath).AppendChild(node);
+                node.InnerText = c.Text;
             }
-            node.InnerText = c.Text;
         }
 
         private void addLabel(Control item)
@@ -243,8 +243,8 @@ namespace Code
             {
                 node = doc.CreateElement(ConvertASCII(c.Name));
                 doc.SelectSingleNode(currentPath).AppendChild(node);
+                node.InnerText = c.Text;
             }
-            node.InnerText = c.Text;
         }
 
         private void addDataGridView(Control item)
@@ -263,8 +263,8 @@ namespace Code
                 {
                     columnNode = doc.CreateElement(ConvertASCII(column.Name));
                     doc.SelectSingleNode(currentPath + "//" + ConvertASCII(c.Name)).AppendChild(columnNode);
+                    columnNode.InnerText = column.HeaderText;
                 }
-                columnNode.InnerText = column.HeaderText;
             }
         }
 
@@ -276,8 +276,8 @@ namespace Code
             {
                 node = doc.CreateElement(ConvertASCII(c.Name));
                 doc.SelectSingleNode(currentPath).AppendChild(node);
+                node.InnerText = c.Text;
             }
-            node.InnerText = c.Text;
         }
 
         private void addCheckBox(Control item)
@@ -288,8 +288,8 @@ namespace Code
             {
                 node = doc.CreateElement(ConvertASCII(c.Name));
                 doc.SelectSingleNode(currentPath).AppendChild(node);
+                node.InnerText = c.Text;
             }
-            node.InnerText = c.Text;
         }
 
         private void addTabPage(Control item)
@@ -298,10 +298,10 @@ namespace Code
             XmlNode node = formNode.SelectSingleNode(ConvertASCII(c.Name));
             if (node == null)
             {
-                node = doc.CreateElement(ConvertASCII(c.Text));
+                node = doc.CreateElement(ConvertASCII(c.Name));
                 formNode.AppendChild(node);
+                node.InnerText = c.Text;
             }
-            node.InnerText = c.Text;
         }
 
         public void addComboBox(Control item)
@@ -340,7 +340,7 @@ namespace Code
             {
                 str = str.Replace(from[i], to[i]);
             }
-            return str;
+            return XmlConvert.EncodeLocalName(str);
         }
     }
 }

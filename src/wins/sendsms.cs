@@ -407,6 +407,7 @@ namespace wins
             sendsms_select select = new sendsms_select(exList);
             select.ShowDialog();
             exList = select.addedList;
+            select.Dispose();
             this.listBox1.Items.Clear();
             foreach (ListItem addedItem in exList)
             {
@@ -417,6 +418,10 @@ namespace wins
 
         private void button2_Click(object sender, EventArgs e)
         {
+            if (this.comboBox1.SelectedItem == null)
+            {
+                return;
+            }
             // Wrapping the value in braces produces exactly the tokens parseMsg replaces, such as
             // {firstname}.
             string value = ((ListItem)this.comboBox1.SelectedItem).Value;
@@ -466,18 +471,25 @@ namespace wins
                 Application.DoEvents();
                 this.checkBox2.Font = new Font(new FontFamily("Arial"), 8f, FontStyle.Bold);
                 Application.DoEvents();
+                bool allSent = true;
                 foreach (string packet in packets)
                 {
                     // Each packet is tried until sendSMS succeeds, up to five calls in all.
-                    // Attempt 4 failing triggers the break. The loop then moves on to the next
-                    // packet either way.
+                    // Attempt 4 failing marks the send as failed and triggers the break. The loop
+                    // then moves on to the next packet either way.
                     for (int attempt = 0; !SMSHelper.sendSMS(packet); attempt++)
                     {
                         if (attempt > 3)
                         {
+                            allSent = false;
                             break;
                         }
                     }
+                }
+                if (!allSent)
+                {
+                    MessageBox.Show(this.languageCnt.getValue("Paketleriniz Gateway'e gönderilemedi."));
+                    return;
                 }
                 this.checkBox2.Checked = true;
                 Application.DoEvents();

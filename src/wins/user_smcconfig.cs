@@ -46,7 +46,16 @@ namespace wins
             }
             bool loginok;
             SELLEZOHelper helper = new SELLEZOHelper(this._username.Text.Trim(), this._password.Text);
-            List<SELLEZOHelper.MessageInfo> messages = helper.List(SELLEZOHelper.ListType.REC_UNREAD, out loginok);
+            List<SELLEZOHelper.MessageInfo> messages;
+            try
+            {
+                messages = helper.List(SELLEZOHelper.ListType.REC_UNREAD, out loginok);
+            }
+            catch
+            {
+                MessageBox.Show(this.languageCnt.getValue("InteraktifSMS mesajları alınamadı."));
+                return;
+            }
             if (!loginok)
             {
                 MessageBox.Show(this.languageCnt.getValue("InteraktifSMS kullanıcı adı veya şifre hatalı."));

@@ -120,7 +120,7 @@ namespace SmsServer
                     if (path == "gateway") answer = Gateway(body);
                     else if (path == "xmlapi") answer = Interaktif(body);
                     else if (path == "request") answer = Request(body);
-                    else if (path == "api/token") answer = Token(body, ref status);
+                    else if (path == "api/token") answer = Token(body);
                     else if (path.StartsWith("api/")) answer = Api(path.Substring(4), context.Request.QueryString, body);
                     else { status = 404; answer = "not found"; }
                 }
@@ -211,13 +211,12 @@ namespace SmsServer
             return (5000 + requests.Count).ToString();
         }
 
-        private string Token(string body, ref int status)
+        private string Token(string body)
         {
             JObject user = JObject.Parse(body);
             Account account = Find(user.Value<string>("Username") + "-" + user.Value<string>("Vendorcode"), user.Value<string>("Password"));
             if (account == null)
             {
-                status = 401;
                 return Fail(20, "Kullanıcı adı veya şifre hatalı");
             }
             string token = Guid.NewGuid().ToString("N");

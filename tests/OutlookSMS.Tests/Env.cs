@@ -84,6 +84,8 @@ namespace OutlookSMS.Tests
     {
         public readonly List<string> Messages = new List<string>();
         public DialogResult Answer = DialogResult.OK;
+        /// <summary>Runs with each message box's text before it is answered.</summary>
+        public Action<string> OnMessage = delegate { };
         private readonly List<KeyValuePair<Type, Action<Form>>> handlers = new List<KeyValuePair<Type, Action<Form>>>();
         private readonly HashSet<Form> handled = new HashSet<Form>();
 
@@ -106,6 +108,7 @@ namespace OutlookSMS.Tests
                         handled.Add(form);
                         FieldInfo text = form.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
                         Messages.Add(text == null ? form.Text : (string)text.GetValue(form));
+                        OnMessage(Messages.Last());
                         form.DialogResult = Answer;
                         continue;
                     }

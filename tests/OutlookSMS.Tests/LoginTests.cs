@@ -68,6 +68,28 @@ namespace OutlookSMS.Tests
         }
 
         [Fact]
+        public void InteraktifLoginThatCannotBringTheMessagesSaysSoAndSavesNothing()
+        {
+            using (Env env = new Env())
+            {
+                env.Ribbon.PerformLoad();
+                string template = System.IO.Path.Combine(Env.Dir, "languages", "mail-format.html");
+                System.IO.File.Move(template, template + ".away");
+                UI ui = new UI();
+                try
+                {
+                    ui.On<wins.user_smcconfig>(f => Fill(f, "isms", null, "isms123")).Run(() => env.Button("_loginInteraktive").PerformClick());
+                }
+                finally
+                {
+                    System.IO.File.Move(template + ".away", template);
+                }
+                Assert.Equal(new[] { "InteraktifSMS mesajları alınamadı." }, ui.Messages);
+                Assert.Null(Globals.SELLEZOUser);
+            }
+        }
+
+        [Fact]
         public void InteraktifLoginWithAWrongPasswordSaysSoAndSavesNothing()
         {
             using (Env env = new Env())

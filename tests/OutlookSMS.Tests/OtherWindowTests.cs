@@ -2,6 +2,7 @@ using System.ComponentModel;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
+using System.Xml;
 using Xunit;
 
 namespace OutlookSMS.Tests
@@ -66,6 +67,35 @@ namespace OutlookSMS.Tests
                     f.Close();
                 }).Run(() => env.Button("_sendsms").PerformClick());
                 Assert.StartsWith("SMS İşlemleri: alıcıları seçin", help);
+            }
+        }
+
+        [Fact]
+        public void LanguageFileKeepsOneNodePerControlAndTheTranslatorsText()
+        {
+            string file = System.IO.Path.Combine(Env.Dir, "languages", "tr.xml");
+            byte[] saved = System.IO.File.ReadAllBytes(file);
+            try
+            {
+                new wins.sendsms().Dispose();
+                XmlDocument doc = new XmlDocument();
+                doc.Load(file);
+                XmlNode form = doc.SelectSingleNode("//Forms/sendsms");
+                int count = form.ChildNodes.Count;
+                form.SelectSingleNode("_btnNext").InnerText = "İleri >>";
+                form.SelectSingleNode("tabPage4").InnerText = "Ön İzleme";
+                doc.Save(file);
+
+                new wins.sendsms().Dispose();
+                doc.Load(file);
+                form = doc.SelectSingleNode("//Forms/sendsms");
+                Assert.Equal(count, form.ChildNodes.Count);
+                Assert.Equal("İleri >>", form.SelectSingleNode("_btnNext").InnerText);
+                Assert.Equal("Ön İzleme", form.SelectSingleNode("tabPage4").InnerText);
+            }
+            finally
+            {
+                System.IO.File.WriteAllBytes(file, saved);
             }
         }
     }

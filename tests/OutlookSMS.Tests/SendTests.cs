@@ -78,6 +78,35 @@ namespace OutlookSMS.Tests
         }
 
         [Fact]
+        public void AFieldNeedsAChoiceAndAGatewayThatRefusesEveryTryIsReportedNotCompleted()
+        {
+            using (Env env = new Env())
+            {
+                env.LoadWithSavedUser();
+                UI ui = new UI();
+                // The credit is spent elsewhere while the confirmation is open.
+                ui.OnMessage = m => { if (m.StartsWith("Toplam")) env.Account.credit = 0; };
+                string text = null;
+                bool completed = true;
+                ui.On<wins.sendsms>(f =>
+                {
+                    UI.Pump();
+                    UI.Find<Button>(f, "button2").PerformClick();
+                    text = UI.Find<ExSMSBox>(f, "exSMSBox1").Value;
+                    Prepare(ui, f, "5321234567", "Bayiler");
+                    UI.Find<Button>(f, "_sendSMS").PerformClick();
+                    completed = UI.Find<CheckBox>(f, "checkBox3").Checked;
+                    f.Close();
+                }).Run(() => env.Button("_sendsms").PerformClick());
+
+                Assert.Equal("", text);
+                Assert.Equal("Paketleriniz Gateway'e gönderilemedi.", ui.Messages.Last());
+                Assert.False(completed);
+                Assert.Empty(Env.Server.packets);
+            }
+        }
+
+        [Fact]
         public void PacketsCloseAtSmsPerPacketMessages()
         {
             using (Env env = new Env())

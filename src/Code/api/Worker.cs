@@ -15,7 +15,7 @@ namespace Code.api
     public class Worker
     {
         /// <summary>
-        /// A refused login is answered with an HTTP error, which this throws.
+        /// A refused login is answered with a code other than 0.
         /// </summary>
         public Response getToken(string username, string vendorcode, string password)
         {

@@ -32,9 +32,9 @@ namespace Code.outlook
             int counter = 0;
             double counterDouble = 0;
 
-            // Each item in the folder is cast to ContactItem by the foreach, so the folder must
-            // hold only contact items or the cast throws.
-            foreach (ContactItem contactItem in contacts.Items)
+            // Only the folder's contact items are read; other items, such as distribution lists,
+            // are skipped.
+            foreach (ContactItem contactItem in contacts.Items.OfType<ContactItem>())
             {
                 // codes for the progress bar
                 counterDouble = Convert.ToDouble(Convert.ToDouble(counter) / Convert.ToDouble(contacts.Items.Count));
@@ -51,7 +51,7 @@ namespace Code.outlook
                 // the UI thread.
                 Application.DoEvents();
                 string gsmNumber = "";
-                if (String.IsNullOrEmpty(contactItem.PrimaryTelephoneNumber))
+                if (!String.IsNullOrEmpty(contactItem.PrimaryTelephoneNumber))
                 {
                     gsmNumber = PortalSecurity.parseGSM(contactItem.PrimaryTelephoneNumber, 10);
                     if (!gsmNumber.StartsWith("5"))
@@ -118,7 +118,7 @@ namespace Code.outlook
                     }
                     // gsmno is worked out the same way as gsmNumber above, so the stored number
                     // matches the one used for the duplicate check.
-                    if (String.IsNullOrEmpty(contactItem.PrimaryTelephoneNumber))
+                    if (!String.IsNullOrEmpty(contactItem.PrimaryTelephoneNumber))
                     {
                         contactInfo.gsmno = PortalSecurity.parseGSM(contactItem.PrimaryTelephoneNumber, 10);
                         if (!contactInfo.gsmno.StartsWith("5"))
@@ -166,9 +166,9 @@ namespace Code.outlook
                 case ContactType.DefaultContacts:
                     contacts = outlookNamespace.GetDefaultFolder(OlDefaultFolders.olFolderContacts);
                     break;
-                // SuggestedContacts assigns no folder, so contacts stays null before the loop
-                // reads contacts.Items.
+                // SuggestedContacts reads the default Contacts folder, as List does.
                 case ContactType.SuggestedContacts:
+                    contacts = outlookNamespace.GetDefaultFolder(OlDefaultFolders.olFolderContacts);
                     break;
                 default:
                     contacts = outlookNamespace.GetDefaultFolder(OlDefaultFolders.olFolderContacts);
@@ -180,7 +180,7 @@ namespace Code.outlook
             int counter = 0;
             double counterDouble = 0;
 
-            foreach (ContactItem contactItem in contacts.Items)
+            foreach (ContactItem contactItem in contacts.Items.OfType<ContactItem>())
             {
                 // codes for the progress bar
                 counterDouble = Convert.ToDouble(Convert.ToDouble(counter) / Convert.ToDouble(contacts.Items.Count));
@@ -193,7 +193,7 @@ namespace Code.outlook
                 _ts.Text = String.Format(languageCnt.getValue("Kayıtlar hazırlanıyor {0:p}"), counterDouble);
                 Application.DoEvents();
                 string gsmNumber = "";
-                if (String.IsNullOrEmpty(contactItem.PrimaryTelephoneNumber))
+                if (!String.IsNullOrEmpty(contactItem.PrimaryTelephoneNumber))
                 {
                     gsmNumber = PortalSecurity.parseGSM(contactItem.PrimaryTelephoneNumber, 10);
                     if (!gsmNumber.StartsWith("5"))
@@ -247,7 +247,7 @@ namespace Code.outlook
                     catch
                     {
                     }
-                    if (String.IsNullOrEmpty(contactItem.PrimaryTelephoneNumber))
+                    if (!String.IsNullOrEmpty(contactItem.PrimaryTelephoneNumber))
                     {
                         contactInfo.gsmno = PortalSecurity.parseGSM(contactItem.PrimaryTelephoneNumber, 10);
                         if (!contactInfo.gsmno.StartsWith("5"))
@@ -297,7 +297,7 @@ namespace Code.outlook
             // later ones are ignored.
             Dictionary<String, ContactInfo> diList = new Dictionary<string, ContactInfo>();
 
-            foreach (ContactItem contactItem in contacts.Items)
+            foreach (ContactItem contactItem in contacts.Items.OfType<ContactItem>())
             {
                 contactInfo = new ContactInfo();
                 contactInfo.address = contactItem.HomeAddress;
@@ -337,7 +337,7 @@ namespace Code.outlook
                 catch
                 {
                 }
-                if (String.IsNullOrEmpty(contactItem.PrimaryTelephoneNumber))
+                if (!String.IsNullOrEmpty(contactItem.PrimaryTelephoneNumber))
                 {
                     contactInfo.gsmno = PortalSecurity.parseGSM(contactItem.PrimaryTelephoneNumber, 10);
                     if (!contactInfo.gsmno.StartsWith("5"))
@@ -448,9 +448,9 @@ namespace Code.outlook
                 {
                     bool isMatched = false;
                     // Email is compared first, with plain string equality, and a name match is the
-                    // fallback. Two contacts whose emails are both null or both equal strings
-                    // match, whatever their names.
-                    if (x.email == oinfo.email)
+                    // fallback. Two contacts with the same non-empty email match, whatever their
+                    // names; contacts without an email match only by name.
+                    if (!String.IsNullOrEmpty(x.email) && x.email == oinfo.email)
                     {
                         isMatched = true;
                     }
@@ -566,8 +566,8 @@ namespace Code.outlook
         }
         /// <summary>
         /// This builds a ContactInfo for every contact in the folder with the given id. There is no
-        /// number filter and no duplicate filter, so the list length equals the folder's item
-        /// count.
+        /// number filter and no duplicate filter, so the list length equals the folder's contact
+        /// item count.
         /// </summary>
         private List<ContactInfo> ListByFolderName(string folderId, bool checkExists)
         {
@@ -582,7 +582,7 @@ namespace Code.outlook
             int counter = 0;
             double counterDouble = 0;
 
-            foreach (ContactItem contactItem in contacts.Items)
+            foreach (ContactItem contactItem in contacts.Items.OfType<ContactItem>())
             {
                 // codes for the progress bar
                 counterDouble = Convert.ToDouble(Convert.ToDouble(counter) / Convert.ToDouble(contacts.Items.Count));
@@ -593,7 +593,7 @@ namespace Code.outlook
                 counter++;
                 // gsmNumber is computed but only contactInfo.gsmno is used further on.
                 string gsmNumber = "";
-                if (String.IsNullOrEmpty(contactItem.PrimaryTelephoneNumber))
+                if (!String.IsNullOrEmpty(contactItem.PrimaryTelephoneNumber))
                 {
                     gsmNumber = PortalSecurity.parseGSM(contactItem.PrimaryTelephoneNumber, 10);
                     if (!gsmNumber.StartsWith("5"))
@@ -643,7 +643,7 @@ namespace Code.outlook
                 catch
                 {
                 }
-                if (String.IsNullOrEmpty(contactItem.PrimaryTelephoneNumber))
+                if (!String.IsNullOrEmpty(contactItem.PrimaryTelephoneNumber))
                 {
                     contactInfo.gsmno = PortalSecurity.parseGSM(contactItem.PrimaryTelephoneNumber, 10);
                     if (!contactInfo.gsmno.StartsWith("5"))

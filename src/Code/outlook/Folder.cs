@@ -3,6 +3,7 @@ using Code.api;
 using System;
 using Code;
 using System.Collections.Generic;
+using System.Linq;
 using System.Windows.Forms;
 using System.Reflection;
 
@@ -69,9 +70,8 @@ namespace Code.outlook
             // getContactFolders.
             MAPIFolder contactFolder = application.ActiveExplorer().Session.GetFolderFromID(folderId);
             List<ContactItem> myContacts = new List<ContactItem>();
-            // Every item is cast to ContactItem, so a folder holding distribution lists or other
-            // item types throws here.
-            foreach (ContactItem contact in contactFolder.Items)
+            // Only contact items are taken; distribution lists and other item types are skipped.
+            foreach (ContactItem contact in contactFolder.Items.OfType<ContactItem>())
             {
                 myContacts.Add(contact);
             }
@@ -149,7 +149,7 @@ namespace Code.outlook
                 }
                 catch
                 {
-                    contactFolders.Folders.Add(contactFolderName, Type.Missing);
+                    myContact.Move(contactFolders.Folders.Add(contactFolderName, Type.Missing));
                 }
             }
 

@@ -81,7 +81,7 @@ namespace Code.sellezo
                     folder.AddMessageToInbox(messageInfo.GSMNo + " Numarasından yeni mesajınız var", html);
                 }
             }
-            catch { }
+            catch { throw; }
             return infoList;
         }       
 
@@ -101,7 +101,7 @@ namespace Code.sellezo
                     break;
             }
 
-            string xmlMessage = "<LorroDorMain><UserName>" + username + "</UserName><PassWord>" + password + "</PassWord><Action>0</Action><List>" + listText + "</List></LorroDorMain>";
+            string xmlMessage = "<LorroDorMain><UserName>" + System.Security.SecurityElement.Escape(username) + "</UserName><PassWord>" + System.Security.SecurityElement.Escape(password) + "</PassWord><Action>0</Action><List>" + listText + "</List></LorroDorMain>";
             return HttpPoster(SMCURL, xmlMessage);
         }
 

@@ -1,6 +1,7 @@
 using Code;
 using System;
 using System.Collections.Generic;
+using System.Security;
 using System.Text;
 
 namespace Code.sms
@@ -96,7 +97,10 @@ namespace Code.sms
         private List<string> send(List<SMSInfo> list, DateTime senddate, string originator, int smsPerPacket, int packetPerminute, int action)
         {
             List<string> rlist = new List<string>();
-            var mainXMLString = "<MainmsgBody><UserName>" + OutlookSMS.Globals.SMSUser.username + "-" + OutlookSMS.Globals.SMSUser.vendorcode + "</UserName><PassWord>" + OutlookSMS.Globals.SMSUser.password + "</PassWord><Action>{0}</Action><Messages>{1}</Messages><Originator>{2}</Originator><SDate>{3}</SDate></MainmsgBody>";
+            var mainXMLString = "<MainmsgBody><UserName>{4}</UserName><PassWord>{5}</PassWord><Action>{0}</Action><Messages>{1}</Messages><Originator>{2}</Originator><SDate>{3}</SDate></MainmsgBody>";
+            string userName = SecurityElement.Escape(OutlookSMS.Globals.SMSUser.username + "-" + OutlookSMS.Globals.SMSUser.vendorcode);
+            string passWord = SecurityElement.Escape(OutlookSMS.Globals.SMSUser.password);
+            originator = SecurityElement.Escape(originator);
             int count = 0;
             StringBuilder sb = new StringBuilder();
             foreach (SMSInfo x in list)
@@ -104,7 +108,7 @@ namespace Code.sms
                 sb.Append(x);
                 if ((count + 1) % smsPerPacket == 0)
                 {
-                    string xml = string.Format(mainXMLString, action, sb.ToString(), originator, senddate.ToString("ddMMyyyyHHmm"));
+                    string xml = string.Format(mainXMLString, action, sb.ToString(), originator, senddate.ToString("ddMMyyyyHHmm"), userName, passWord);
                     rlist.Add(xml);
                     senddate = senddate.AddMinutes(packetPerminute);
                     //start a new packet
@@ -115,7 +119,7 @@ namespace Code.sms
 
             if (sb.Length > 0)
             {
-                string xml = string.Format(mainXMLString, action, sb.ToString(), originator, senddate.ToString("ddMMyyyyHHmm"));
+                string xml = string.Format(mainXMLString, action, sb.ToString(), originator, senddate.ToString("ddMMyyyyHHmm"), userName, passWord);
                 rlist.Add(xml);
             }
 
