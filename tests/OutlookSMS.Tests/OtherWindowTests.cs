@@ -77,10 +77,15 @@ namespace OutlookSMS.Tests
             byte[] saved = System.IO.File.ReadAllBytes(file);
             try
             {
-                new wins.sendsms().Dispose();
                 XmlDocument doc = new XmlDocument();
                 doc.Load(file);
                 XmlNode form = doc.SelectSingleNode("//Forms/sendsms");
+                if (form != null) form.ParentNode.RemoveChild(form);
+                doc.Save(file);
+
+                new wins.sendsms().Dispose();
+                doc.Load(file);
+                form = doc.SelectSingleNode("//Forms/sendsms");
                 int count = form.ChildNodes.Count;
                 form.SelectSingleNode("_btnNext").InnerText = "İleri >>";
                 form.SelectSingleNode("tabPage4").InnerText = "Ön İzleme";
