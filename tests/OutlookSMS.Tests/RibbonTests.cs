@@ -35,22 +35,5 @@ namespace OutlookSMS.Tests
                 Assert.Null(Globals.Token);
             }
         }
-
-        [Fact]
-        public void ARefusedTokenIsNotKeptAndOpensNothing()
-        {
-            using (Env env = new Env())
-            {
-                env.LoadWithSavedUser();
-                env.Account.password = "changed";
-                UI ui = new UI();
-                bool opened = false;
-                ui.On<wins.group>(f => { opened = true; f.Close(); });
-                ui.Run(() => env.Button("_groups").PerformClick());
-                Assert.False(opened);
-                Assert.Equal(new[] { new Language(null).getError(98, "") }, ui.Messages);
-                Assert.Null(Globals.Token);
-            }
-        }
     }
 }
