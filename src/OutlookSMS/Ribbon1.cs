@@ -58,8 +58,7 @@ namespace OutlookSMS
                 try
                 {
                     Response result = apiWorker.getToken(Globals.SMSUser.username, Globals.SMSUser.vendorcode, Globals.SMSUser.password);
-                    string token = result.code == 0 ? result.token : null;
-                    Globals.Token = token;
+                    Globals.Token = result.code == 0 ? result.token : null;
                 }
                 catch { }
             }

@@ -222,18 +222,16 @@ namespace wins
             int repeatedCount = 0;
             foreach (ListItem item in this.listBox1.Items)
             {
-                string gsm = item.Value;
                 // A number that parses to an empty string is skipped. It still counts toward
                 // progress, so the bar reaches 100%.
-                gsm = PortalSecurity.parseGSM(gsm, 10);
+                string gsm = PortalSecurity.parseGSM(item.Value, 10);
                 if (gsm.Length > 0)
                 {
                     DataRow row = dataSource.NewRow();
                     // Every stored number gets the 90 prefix. The same prefixed value is used in
                     // the grid, in the duplicate check and in the send list.
                     row[0] = "90" + gsm;
-                    string msg = this.exSMSBox1.Value;
-                    msg = this.parseMsg(item.ContactInfo, msg);
+                    string msg = this.parseMsg(item.ContactInfo, this.exSMSBox1.Value);
                     row[1] = msg;
                     dataSource.Rows.Add(row);
                     // Duplicates are only counted for the warning. They are still added and sent,
@@ -424,9 +422,7 @@ namespace wins
             }
             // Wrapping the value in braces produces exactly the tokens parseMsg replaces, such as
             // {firstname}.
-            string value = ((ListItem)this.comboBox1.SelectedItem).Value;
-            value = "{" + value + "}";
-            this.exSMSBox1.AddTextSelection(value);
+            this.exSMSBox1.AddTextSelection("{" + ((ListItem)this.comboBox1.SelectedItem).Value + "}");
         }
 
         /// <summary>
@@ -1067,9 +1063,7 @@ namespace wins
             this.tabControl1.Size = new Size(900, 0x228);
             this.tabControl1.TabIndex = 0;
             this.tabControl1.Selected += new TabControlEventHandler(this.tabControl1_Selected);
-            ToolStripItemCollection items = this.statusStrip1.Items;
-            ToolStripItem[] statusItems = new ToolStripItem[] { this._tp, this._ts };
-            items.AddRange(statusItems);
+            this.statusStrip1.Items.AddRange(new ToolStripItem[] { this._tp, this._ts });
             this.statusStrip1.Location = new Point(0, 0x25f);
             this.statusStrip1.Name = "statusStrip1";
             this.statusStrip1.Size = new Size(0x39c, 0x16);

@@ -37,7 +37,7 @@ namespace Code.outlook
             foreach (ContactItem contactItem in contacts.Items.OfType<ContactItem>())
             {
                 // codes for the progress bar
-                counterDouble = Convert.ToDouble(Convert.ToDouble(counter) / Convert.ToDouble(contacts.Items.Count));
+                counterDouble = Convert.ToDouble(counter) / Convert.ToDouble(contacts.Items.Count);
                 // The clamp keeps the progress bar value within 0 to 100 even if the folder's item
                 // count changes while it is being read.
                 if (counterDouble >= 1)
@@ -183,7 +183,7 @@ namespace Code.outlook
             foreach (ContactItem contactItem in contacts.Items.OfType<ContactItem>())
             {
                 // codes for the progress bar
-                counterDouble = Convert.ToDouble(Convert.ToDouble(counter) / Convert.ToDouble(contacts.Items.Count));
+                counterDouble = Convert.ToDouble(counter) / Convert.ToDouble(contacts.Items.Count);
                 if (counterDouble >= 1)
                 {
                     counterDouble = 1;
@@ -585,7 +585,7 @@ namespace Code.outlook
             foreach (ContactItem contactItem in contacts.Items.OfType<ContactItem>())
             {
                 // codes for the progress bar
-                counterDouble = Convert.ToDouble(Convert.ToDouble(counter) / Convert.ToDouble(contacts.Items.Count));
+                counterDouble = Convert.ToDouble(counter) / Convert.ToDouble(contacts.Items.Count);
                 if (counterDouble >= 1)
                 {
                     counterDouble = 1;

@@ -144,8 +144,7 @@ namespace Code.outlook
                 MAPIFolder contactFolders = application.ActiveExplorer().Session.GetDefaultFolder(OlDefaultFolders.olFolderContacts);
                 try
                 {
-                    Microsoft.Office.Interop.Outlook.Folder sFolder = contactFolders.Folders[contactFolderName] as Microsoft.Office.Interop.Outlook.Folder;
-                    myContact.Move((MAPIFolder)sFolder);
+                    myContact.Move(contactFolders.Folders[contactFolderName]);
                 }
                 catch
                 {

@@ -33,7 +33,7 @@ namespace Outlook2010.code.controls
         public  SendType SendType {
             get {
                 SendType type = new SendType();
-                type.Type = Convert.ToInt32(_sendType.SelectedIndex);
+                type.Type = _sendType.SelectedIndex;
                 type.PacketPerMin = (ListItem)_packetPerMin.SelectedItem;
                 type.SMSPerPacket = (ListItem)_smsPerPacket.SelectedItem;
                 type.SelectedPacketPermin = ((ListItem)_packetPerMin.SelectedItem).Value;
@@ -44,22 +44,20 @@ namespace Outlook2010.code.controls
             // leaves the current choice in place. Values compare as strings, so "1000" matches but
             // "1.000" does not.
             set {
-                SendType tmp = value;
-                int typeIndex = Convert.ToInt32(tmp.Type);
-                if (typeIndex >= 0 && typeIndex < this._sendType.Items.Count)
+                if (value.Type >= 0 && value.Type < this._sendType.Items.Count)
                 {
-                    this._sendType.SelectedIndex = typeIndex;
+                    this._sendType.SelectedIndex = value.Type;
                 }
                 foreach (var item in this._smsPerPacket.Items)
                 {
-                    if(((ListItem)item).Value==tmp.SelectedSMSPacketPer){
+                    if(((ListItem)item).Value==value.SelectedSMSPacketPer){
                         this._smsPerPacket.SelectedItem = item;
                         break;
                     }
                 }
                 foreach (var item in this._packetPerMin.Items)
                 {
-                    if (((ListItem)item).Value == tmp.SelectedPacketPermin)
+                    if (((ListItem)item).Value == value.SelectedPacketPermin)
                     {
                         this._packetPerMin.SelectedItem = item;
                     }
