@@ -109,7 +109,7 @@ namespace wins
             }
             else
             {
-                MessageBox.Show(this.languageCnt.getError(0x62, ""));
+                MessageBox.Show(this.languageCnt.getError(98, ""));
                 base.Close();
             }
         }
@@ -438,7 +438,7 @@ namespace wins
             }
             if (Globals.SMSUser.credit < this.smslist.getTotalNeedCredit())
             {
-                MessageBox.Show(this.languageCnt.getError(0x61, ""));
+                MessageBox.Show(this.languageCnt.getError(97, ""));
                 return;
             }
             // The count shown is the preview grid's row count, so skipped numbers are not
