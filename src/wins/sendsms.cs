@@ -16,7 +16,7 @@ namespace wins
 
     public class sendsms : Form
     {
-        private TabPage t;
+        private TabPage resultPage;
         private IContainer components;
         private Button _btnNext;
         private Button _btnPrev;
@@ -127,10 +127,10 @@ namespace wins
             Code.style.changer.button(this._btnPrev);
             Code.style.changer.button(this._sendSMS);
             Code.style.changer.dataGridView(this._dtPreview);
-            // The last tab page (the send result page) is detached here and kept in t, so Next and
-            // Prev can only move between the list page and the preview page. It is re-added only
-            // after the user confirms sending.
-            this.t = this.tabControl1.TabPages[this.tabControl1.TabPages.Count - 1];
+            // The last tab page (the send result page) is detached here and kept in resultPage, so
+            // Next and Prev can only move between the list page and the preview page. It is re-added
+            // only after the user confirms sending.
+            this.resultPage = this.tabControl1.TabPages[this.tabControl1.TabPages.Count - 1];
             this.tabControl1.TabPages.RemoveAt(this.tabControl1.TabPages.Count - 1);
             this.loadFilterContent();
             // The designer text holds a {0} placeholder. It is saved before doPreview overwrites
@@ -449,7 +449,7 @@ namespace wins
                 // Re-attaching the result page and selecting it moves the user to the progress
                 // view. The send button is then hidden so a second click cannot start another
                 // send.
-                this.tabControl1.TabPages.Add(this.t);
+                this.tabControl1.TabPages.Add(this.resultPage);
                 this.tabControl1.SelectedIndex = this.tabControl1.TabPages.Count - 1;
                 this._sendSMS.Visible = false;
                 // Packet size and the wait in minutes come from the selected values, not from the

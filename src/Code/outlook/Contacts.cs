@@ -441,9 +441,9 @@ namespace Code.outlook
         /// </summary>
         private ContactInfo checkAndMarge(ContactInfo x, Dictionary<ListItem, List<ContactInfo>> myContactList)
         {
-            foreach (ListItem ok in myContactList.Keys)
+            foreach (ListItem folder in myContactList.Keys)
             {
-                List<ContactInfo> oInfoList = myContactList[ok];
+                List<ContactInfo> oInfoList = myContactList[folder];
                 foreach (ContactInfo oinfo in oInfoList)
                 {
                     bool isMatched = false;

@@ -197,14 +197,14 @@ namespace Code.outlook
         public void CheckOutbox()
         {
             string mailBoxName = getFolderName(Code.outlook.Folders.outbox);
-            MAPIFolder inboxs = application.ActiveExplorer().Session.GetDefaultFolder(OlDefaultFolders.olFolderOutbox);
+            MAPIFolder outboxs = application.ActiveExplorer().Session.GetDefaultFolder(OlDefaultFolders.olFolderOutbox);
             try
             {
-                var folder = inboxs.Folders[mailBoxName];
+                var folder = outboxs.Folders[mailBoxName];
             }
             catch
             {
-                inboxs.Folders.Add(mailBoxName,Type.Missing);
+                outboxs.Folders.Add(mailBoxName,Type.Missing);
             }
         }
 
@@ -212,7 +212,7 @@ namespace Code.outlook
         {
             CheckOutbox();
             string mailBoxName = getFolderName(Code.outlook.Folders.outbox);
-            MAPIFolder inboxs = application.ActiveExplorer().Session.GetDefaultFolder(OlDefaultFolders.olFolderOutbox);
+            MAPIFolder outboxs = application.ActiveExplorer().Session.GetDefaultFolder(OlDefaultFolders.olFolderOutbox);
 
             MailItem mi = application.CreateItem(OlItemType.olMailItem) as MailItem;
             mi.Subject = subject;
@@ -222,7 +222,7 @@ namespace Code.outlook
             mi.Save();
             // CheckOutbox above ensures the subfolder exists, so this lookup by name should not
             // throw.
-            mi.Move(inboxs.Folders[mailBoxName]);
+            mi.Move(outboxs.Folders[mailBoxName]);
         }
 
 
