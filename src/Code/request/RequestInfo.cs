@@ -15,7 +15,6 @@ namespace Code.request
         /// </summary>
         public string code = "mb1000";
         public int productcode = 14;
-        //1. Gerekli tüm alanları iceren bir cls objesi olusturuyorum.
 
         private String _companyname = "";
         /// <summary>
